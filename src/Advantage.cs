@@ -30,8 +30,8 @@ namespace RPGControls
             DependencyProperty.Register("InputAdvantage", typeof(string), typeof(Advantage));
         public string InputAdvantage
         {
-            get => (string)GetValue(CurrentAdvantageProperty);
-            set => SetValue(CurrentAdvantageProperty, value);
+            get => (string)GetValue(InputAdvantageProperty);
+            set => SetValue(InputAdvantageProperty, value);
         }
 
         /// <summary>
