@@ -67,7 +67,11 @@ namespace RPGControls
             RangeTable = RangeTableCreator();
         }
 
-        public override bool ValidInput { get => true; set { } }
+        /// <summary>
+        /// Valid only when Range is a whole number, because other text leaves Difficulty at the
+        /// band of the last number entered.
+        /// </summary>
+        public override bool ValidInput { get => int.TryParse(Range, out _); set { } }
 
         public override List<string> Input { get => new List<string> { Difficulty }; set { } }
 
